@@ -4,6 +4,21 @@ namespace ZalleDor
     {
         public static bool CheckIfInList(string call)
         {
+            string logRootFolder = MainWorker.userPathSettings;
+            logRootFolder = logRootFolder.Replace("NJ-QSO-Party", "ACLog") + "\\lotw-user-activity.csv";
+
+            // call, date, time on each line
+            if (ApplicationPath.FileExists(logRootFolder))
+            {
+                foreach (string records in FileFunctions.ReadAsciiFile(logRootFolder, true))
+                {
+                    if (StringFunctions.ParseCommaDelimitedData(records)[0] == call)
+                    {
+                        return true;
+                    }
+                }
+            }
+
             return false;
         }
     }
