@@ -10,9 +10,10 @@ namespace ZalleDor
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "ACLog");
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, name), text);
+            string file = Path.Combine(folder, name);
+            File.WriteAllText(file, text);
             MainWorker.userPathSettings = folder.Replace("ACLog", "NJ-QSO-Party");
-            return Path.Combine(folder, name);
+            return file;
         }
 
         private static string OpenWatchList()
