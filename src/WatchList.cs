@@ -29,7 +29,7 @@ namespace ZalleDor
                         VariablesWatchListRecords watchlistRecords = new VariablesWatchListRecords();
                         List<string> column = StringFunctions.ParseCommaDelimitedData(records);
                         watchlistRecords.Call = column[0];
-                        watchlistRecords.Description = column[1];
+                        watchlistRecords.Description = column.Count > 1 ? column[1] : "";
 
                         WatchListRecords.WatchlistRecords.Add(watchlistRecords);
                     }

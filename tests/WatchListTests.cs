@@ -18,7 +18,7 @@ namespace ZalleDor
 
         private static string OpenWatchList()
         {
-            string file = ACLogFile("WatchList.txt", "K2ABC,Club\n\nW1AW,HQ\n");
+            string file = ACLogFile("WatchList.txt", "K2ABC,Club\nK1NJ\n\nW1AW,HQ\n");
             WatchList.OpenWatchListFile();
             return file;
         }
@@ -27,7 +27,7 @@ namespace ZalleDor
         public void OpenLoadsEachLine()
         {
             OpenWatchList();
-            Assert.Equal(2, WatchListRecords.WatchlistRecords.Count);
+            Assert.Equal(3, WatchListRecords.WatchlistRecords.Count);
         }
 
         [Fact]
