@@ -47,9 +47,9 @@ namespace ZalleDor
         {
 
             VariablesWatchListRecords searchRecords = WatchListRecords.WatchlistRecords.Find(
-        delegate (VariablesWatchListRecords bk)
+        delegate (VariablesWatchListRecords record)
         {
-            return bk.Call == Callsign;
+            return record.Call == Callsign;
         });
 
             // return with empty description
@@ -69,9 +69,9 @@ namespace ZalleDor
             try
             {
                 VariablesWatchListRecords searchRecords = WatchListRecords.WatchlistRecords.Find(
-            delegate (VariablesWatchListRecords bk)
+            delegate (VariablesWatchListRecords record)
             {
-                return bk.Call == Callsign;
+                return record.Call == Callsign;
             });
 
                 if (searchRecords == null)
