@@ -10,9 +10,9 @@ namespace ZalleDor
             // call, date, time on each line
             if (ApplicationPath.FileExists(logRootFolder))
             {
-                foreach (string records in FileFunctions.ReadAsciiFile(logRootFolder, true))
+                foreach (string line in FileFunctions.ReadAsciiFile(logRootFolder, true))
                 {
-                    if (StringFunctions.ParseCommaDelimitedData(records)[0] == call)
+                    if (StringFunctions.ParseCommaDelimitedData(line)[0] == call)
                     {
                         return true;
                     }

@@ -24,10 +24,10 @@ namespace ZalleDor
 
                 if (ApplicationPath.FileExists(logRootFolder))
                 {
-                    foreach (string records in FileFunctions.ReadAsciiFile(logRootFolder, true))
+                    foreach (string line in FileFunctions.ReadAsciiFile(logRootFolder, true))
                     {
                         VariablesWatchListRecords watchlistRecords = new VariablesWatchListRecords();
-                        List<string> column = StringFunctions.ParseCommaDelimitedData(records);
+                        List<string> column = StringFunctions.ParseCommaDelimitedData(line);
                         watchlistRecords.Call = column[0];
                         watchlistRecords.Description = column.Count > 1 ? column[1] : "";
 
